@@ -81,13 +81,12 @@ namespace Solredex.CC.Mini
         }
         private void txt_LikeSelect_LostFocus(object sender, RoutedEventArgs e)
         {
-            // Only a blank box gets the placeholder back, but the gray brush is applied even to
-            // typed text.
+            // Only a blank box gets the placeholder back, in gray.
             if (string.IsNullOrEmpty(txt_LikeSelect.Text.Trim()))
             {
                 txt_LikeSelect.Text = "请输入要搜索的内容";
+                txt_LikeSelect.Foreground = new SolidColorBrush(Colors.Gray);
             }
-            txt_LikeSelect.Foreground = new SolidColorBrush(Colors.Gray);
         }
 
         private void txt_LikeSelect_GotFocus(object sender, RoutedEventArgs e)
@@ -103,8 +102,8 @@ namespace Solredex.CC.Mini
             // A blank box or one still showing the placeholder opens nothing.
             if (!string.IsNullOrEmpty(txt_LikeSelect.Text.Trim()) && txt_LikeSelect.Text.Trim() != "请输入要搜索的内容")
             {
-                // The trimmed query is inserted into the URL without escaping.
-                System.Windows.Forms.Help.ShowHelp(null, string.Format("http://www.portal.example/index.php?q={0}&key=1&m=search&c=index&a=init&typeid=1&siteid=1", txt_LikeSelect.Text.Trim()));
+                // The trimmed query is escaped where it goes into the URL.
+                System.Windows.Forms.Help.ShowHelp(null, string.Format("http://www.portal.example/index.php?q={0}&key=1&m=search&c=index&a=init&typeid=1&siteid=1", Uri.EscapeDataString(txt_LikeSelect.Text.Trim())));
             }
         }
 
