@@ -42,7 +42,7 @@ namespace Solredex.CC.Mini
             txt_LikeSelect.Foreground = new SolidColorBrush(Colors.Gray);
             MemoryStream ms = new MemoryStream();
             Solredex.CC.AppResource.Properties.Resources.Logo.Save(ms);
-            Solredex.CC.DigitalHelper.ImageConvert.SetWindowIcon(this, ms);
+            ImageConvert.SetWindowIcon(this, ms);
         }
 
         private void MiniWindow_Loaded(object sender, RoutedEventArgs e)
@@ -57,7 +57,7 @@ namespace Solredex.CC.Mini
             // The browser is created on Loaded rather than in XAML; the host stays hidden until
             // the first DocumentCompleted so the wait animation in row 1 shows through.
             System.Windows.Forms.WebBrowser webBrowser = new System.Windows.Forms.WebBrowser();
-            webBrowser.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.webBrowser_DocumentCompleted);
+            webBrowser.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(this.webBrowser_DocumentCompleted);
             webBrowser.Navigate(new Uri("http://mini.portal.example/"));
             webBrowser.IsWebBrowserContextMenuEnabled = false;
             this.winhost.Child = webBrowser;
@@ -107,7 +107,7 @@ namespace Solredex.CC.Mini
             }
         }
 
-        private void TextBlock_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
+        private void TextBlock_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             Process.Start("http://www.portal.example");
         }
